@@ -60,6 +60,19 @@ public sealed partial class MemberNotNullAttribute : Attribute
         Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exc);
     }
 
+    /// <summary>
+    /// The chained constructor allocates the native object first. Its native constructor then runs
+    /// on it with the native array of members.
+    /// </summary>
+    public unsafe MemberNotNullAttribute(Il2CppInterop.Runtime.InteropTypes.Arrays.Il2CppStringArray members) : this(Il2CppInterop.Runtime.IL2CPP.il2cpp_object_new(Il2CppInterop.Runtime.Il2CppClassPointerStore<MemberNotNullAttribute>.NativeClassPtr))
+    {
+        System.IntPtr exc = default;
+        var __args = stackalloc System.IntPtr[1];
+        __args[0] = Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(members);
+        var ___ret = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_Il2CppStringArray_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)__args, out exc);
+        Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exc);
+    }
+
     public MemberNotNullAttribute(params string[] members) : this(new Il2CppInterop.Runtime.InteropTypes.Arrays.Il2CppStringArray(members))
     {
     }

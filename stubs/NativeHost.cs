@@ -30,17 +30,17 @@ static unsafe class NativeHost
     {
         const string assembly = "Serilog.Sinks.File.dll", ns = "System.Diagnostics.CodeAnalysis";
         Define(assembly, ns, "MemberNotNullAttribute", "<Members>k__BackingField",
-            (100663423, (o, a) => *Slot(o)),
-            (100663424, (o, a) => Store(o, NewStringArray((nint)a[0]))),
-            (100663425, (o, a) => Store(o, (nint)a[0])));
+            (100663423, (o, a) => *Slot(o)), // get_Members
+            (100663424, (o, a) => Store(o, NewStringArray((nint)a[0]))), // .ctor(string)
+            (100663425, (o, a) => Store(o, (nint)a[0]))); // .ctor(string[])
         Define(assembly, ns, "NotNullAttribute", null,
-            (100663430, (o, a) => 0));
+            (100663430, (o, a) => 0)); // .ctor()
         Define(assembly, ns, "NotNullIfNotNullAttribute", "<ParameterName>k__BackingField",
-            (100663431, (o, a) => *Slot(o)),
-            (100663432, (o, a) => Store(o, (nint)a[0])));
+            (100663431, (o, a) => *Slot(o)), // get_ParameterName
+            (100663432, (o, a) => Store(o, (nint)a[0]))); // .ctor(string)
         Define(assembly, ns, "NotNullWhenAttribute", "<ReturnValue>k__BackingField",
-            (100663433, (o, a) => Box(*(bool*)Slot(o))),
-            (100663434, (o, a) => { *(bool*)Slot(o) = *(bool*)a[0]; return 0; }));
+            (100663433, (o, a) => Box(*(bool*)Slot(o))), // get_ReturnValue, boxed
+            (100663434, (o, a) => { *(bool*)Slot(o) = *(bool*)a[0]; return 0; })); // .ctor(bool)
     }
 
     static void Define(string assembly, string ns, string name, string field, params (int Token, NativeMethod Method)[] methods)

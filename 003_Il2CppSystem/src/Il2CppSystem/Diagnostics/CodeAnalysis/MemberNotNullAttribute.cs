@@ -90,8 +90,8 @@ public sealed partial class MemberNotNullAttribute : Attribute
         {
             // The field lies at the object's address plus its field offset. For example, an offset
             // of 16 means 16 bytes past the object start.
-            var objectPointer = (System.IntPtr)((byte*)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + Il2CppInterop.Runtime.IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__Members_k__BackingField));
-            var ret = *(System.IntPtr*)objectPointer;
+            var fieldPointer = (System.IntPtr)((byte*)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + Il2CppInterop.Runtime.IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__Members_k__BackingField));
+            var ret = *(System.IntPtr*)fieldPointer;
             return ret == System.IntPtr.Zero ? null : Il2CppInterop.Runtime.Runtime.Il2CppObjectPool.Get<Il2CppInterop.Runtime.InteropTypes.Arrays.Il2CppStringArray>(ret);
         }
 

@@ -52,10 +52,10 @@ public sealed class NotNullWhenAttribute : Attribute
     {
         get
         {
-            var objectPointer =
+            var fieldPointer =
                 (System.IntPtr)((byte*)Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + Il2CppInterop.Runtime.IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__ReturnValue_k__BackingField));
             // A bool field is stored inline at the field offset, so it is read in place.
-            return *(bool*)objectPointer;
+            return *(bool*)fieldPointer;
         }
 
         // Written in place without a write barrier, since a bool holds no reference.

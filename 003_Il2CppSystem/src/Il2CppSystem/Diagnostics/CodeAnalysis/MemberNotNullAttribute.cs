@@ -37,10 +37,9 @@ public sealed partial class MemberNotNullAttribute : Attribute
             var ret = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_get_Members_Public_get_Il2CppStringArray_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exc);
             // A native exception thrown by the getter is rethrown here as a managed one.
             Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exc);
-            var objectPointer = ret;
             // A zero pointer means the native array is null; otherwise the wrapper comes from the
             // object pool.
-            return objectPointer == System.IntPtr.Zero ? null : Il2CppInterop.Runtime.Runtime.Il2CppObjectPool.Get<Il2CppInterop.Runtime.InteropTypes.Arrays.Il2CppStringArray>(objectPointer);
+            return ret == System.IntPtr.Zero ? null : Il2CppInterop.Runtime.Runtime.Il2CppObjectPool.Get<Il2CppInterop.Runtime.InteropTypes.Arrays.Il2CppStringArray>(ret);
         }
     }
 
@@ -54,9 +53,8 @@ public sealed partial class MemberNotNullAttribute : Attribute
     {
         System.IntPtr exc = default;
         var __args = stackalloc System.IntPtr[1];
-        var __arg0 = Il2CppInterop.Runtime.IL2CPP.ManagedStringToIl2Cpp(member);
-        __args[0] = __arg0;
-        var ___ret = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_String_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)__args, out exc);
+        __args[0] = Il2CppInterop.Runtime.IL2CPP.ManagedStringToIl2Cpp(member);
+        Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_String_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)__args, out exc);
         Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exc);
     }
 
@@ -69,7 +67,7 @@ public sealed partial class MemberNotNullAttribute : Attribute
         System.IntPtr exc = default;
         var __args = stackalloc System.IntPtr[1];
         __args[0] = Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(members);
-        var ___ret = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_Il2CppStringArray_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)__args, out exc);
+        Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_Il2CppStringArray_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)__args, out exc);
         Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exc);
     }
 

@@ -56,9 +56,8 @@ public sealed class NotNullIfNotNullAttribute : Attribute
     {
         System.IntPtr exc = default;
         var __args = stackalloc System.IntPtr[1];
-        var __arg0 = Il2CppInterop.Runtime.IL2CPP.ManagedStringToIl2Cpp(parameterName);
-        __args[0] = __arg0;
-        var ___ret = Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_String_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this),
+        __args[0] = Il2CppInterop.Runtime.IL2CPP.ManagedStringToIl2Cpp(parameterName);
+        Il2CppInterop.Runtime.IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_String_0, Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull(this),
             (void**)__args, out exc);
         Il2CppInterop.Runtime.Il2CppException.RaiseExceptionIfNecessary(exc);
     }
